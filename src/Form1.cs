@@ -512,6 +512,7 @@ namespace ArmA_2_Launcher
             this.textBox4.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
             this.textBox4.Size = new System.Drawing.Size(68, 20);
             this.textBox4.TabIndex = 50;
+            this.textBox4.TextChanged += new System.EventHandler(this.textBox4_TextChanged);
             // 
             // comboBox1
             // 
@@ -1011,8 +1012,10 @@ namespace ArmA_2_Launcher
             this.PerformLayout();
         }
 
+        [STAThread]
         static void Main(string[] args)
         {
+            Application.Run(new Form1());
         }
 
         public void LoadImage()
@@ -1491,13 +1494,13 @@ namespace ArmA_2_Launcher
             if (!miniMize.Checked)
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("MiniMized", 0, RegistryValueKind.String);            
+                regKey.SetValue("MiniMized", "0", RegistryValueKind.String);            
                 
             }
             else
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("MiniMized", 1, RegistryValueKind.String);
+                regKey.SetValue("MiniMized", "1", RegistryValueKind.String);
             }
         }
 
@@ -1506,12 +1509,12 @@ namespace ArmA_2_Launcher
             if (!checkBox1.Checked)
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("NoIntro", 0, RegistryValueKind.String);
+                regKey.SetValue("NoIntro", "0", RegistryValueKind.String);
             }
             else
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("NoIntro", 1, RegistryValueKind.String);
+                regKey.SetValue("NoIntro", "1", RegistryValueKind.String);
             }
         }         
 
@@ -1520,13 +1523,13 @@ namespace ArmA_2_Launcher
             if (!checkBox2.Checked)
             { 
                RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-               regKey.SetValue("ModLaunch", 0, RegistryValueKind.String);
+               regKey.SetValue("ModLaunch", "0", RegistryValueKind.String);
                this.checkedListBox1.Enabled = false;
             }
             else
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("ModLaunch", 1, RegistryValueKind.String);
+                regKey.SetValue("ModLaunch", "1", RegistryValueKind.String);
                 this.checkedListBox1.Enabled = true;
             }
         }
@@ -1554,12 +1557,12 @@ namespace ArmA_2_Launcher
             if(!checkBox3.Checked)
             { 
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("XpMode", 0, RegistryValueKind.String);
+                regKey.SetValue("XpMode", "0", RegistryValueKind.String);
             }
             else
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("XpMode", 1, RegistryValueKind.String);
+                regKey.SetValue("XpMode", "1", RegistryValueKind.String);
             }
         }
 
@@ -1568,12 +1571,12 @@ namespace ArmA_2_Launcher
             if (!checkBox4.Checked)
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("NoSound", 0, RegistryValueKind.String);
+                regKey.SetValue("NoSound", "0", RegistryValueKind.String);
             }
             else
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("NoSound", 1, RegistryValueKind.String);
+                regKey.SetValue("NoSound", "1", RegistryValueKind.String);
             }
         }
 
@@ -1582,12 +1585,12 @@ namespace ArmA_2_Launcher
             if (!checkBox5.Checked)
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("Windowed", 0, RegistryValueKind.String);
+                regKey.SetValue("Windowed", "0", RegistryValueKind.String);
             }
             else
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("Windowed", 1, RegistryValueKind.String);
+                regKey.SetValue("Windowed", "1", RegistryValueKind.String);
             }
         }
 
@@ -1596,12 +1599,12 @@ namespace ArmA_2_Launcher
             if (!checkBox6.Checked)
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("NetLog", 0, RegistryValueKind.String);
+                regKey.SetValue("NetLog", "0", RegistryValueKind.String);
             }
             else
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("NetLog", 1, RegistryValueKind.String);
+                regKey.SetValue("NetLog", "1", RegistryValueKind.String);
             }
         }
 
@@ -1610,13 +1613,13 @@ namespace ArmA_2_Launcher
             if (!checkBox7.Checked)
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("MaxMem", 0, RegistryValueKind.String);
+                regKey.SetValue("MaxMem", "0", RegistryValueKind.String);
                 this.textBox4.Enabled = false;
             }
             else
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("MaxMem", 1, RegistryValueKind.String);
+                regKey.SetValue("MaxMem", "1", RegistryValueKind.String);
                 this.textBox4.Enabled = true;
             }
         }
@@ -1626,13 +1629,13 @@ namespace ArmA_2_Launcher
             if (!checkBox9.Checked)
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("MultiCore", 0, RegistryValueKind.String);
+                regKey.SetValue("MultiCore", "0", RegistryValueKind.String);
                 this.comboBox1.Enabled = false;
             }
             else
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("MultiCore", 1, RegistryValueKind.String);
+                regKey.SetValue("MultiCore", "1", RegistryValueKind.String);
                 this.comboBox1.Enabled = true;
             }
         }
@@ -1642,7 +1645,7 @@ namespace ArmA_2_Launcher
             if (!checkBox8.Checked)
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("AutoConnect", 0, RegistryValueKind.String);
+                regKey.SetValue("AutoConnect", "0", RegistryValueKind.String);
                 this.textBox5.Enabled = false;
                 this.textBox6.Enabled = false;
                 this.textBox8.Enabled = false;
@@ -1650,7 +1653,7 @@ namespace ArmA_2_Launcher
             else
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("AutoConnect", 1, RegistryValueKind.String);
+                regKey.SetValue("AutoConnect", "1", RegistryValueKind.String);
                 this.textBox5.Enabled = true;
                 this.textBox6.Enabled = true;
                 this.textBox8.Enabled = true;
@@ -1676,22 +1679,22 @@ namespace ArmA_2_Launcher
             {
                 case 0:
                     RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                    regKey.SetValue("MultiCoreCount", 2, RegistryValueKind.String);
+                    regKey.SetValue("MultiCoreCount", "2", RegistryValueKind.String);
                     break;
 
                 case 1:
                     RegistryKey regKey2 = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                    regKey2.SetValue("MultiCoreCount", 4, RegistryValueKind.String);
+                    regKey2.SetValue("MultiCoreCount", "4", RegistryValueKind.String);
                     break;
 
                 case 2:
                     RegistryKey regKey3 = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                    regKey3.SetValue("MultiCoreCount", 6, RegistryValueKind.String);
+                    regKey3.SetValue("MultiCoreCount", "6", RegistryValueKind.String);
                     break;
 
                 case 3:
                     RegistryKey regKey4 = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                    regKey4.SetValue("MultiCoreCount", 8, RegistryValueKind.String);
+                    regKey4.SetValue("MultiCoreCount", "8", RegistryValueKind.String);
                     break;
             }
         }
@@ -1865,12 +1868,12 @@ namespace ArmA_2_Launcher
             if (!checkBox10.Checked)
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("DirectX", 0, RegistryValueKind.String);
+                regKey.SetValue("DirectX", "0", RegistryValueKind.String);
             }
             else
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("DirectX", 1, RegistryValueKind.String);
+                regKey.SetValue("DirectX", "1", RegistryValueKind.String);
             }
         }
 
@@ -1884,12 +1887,12 @@ namespace ArmA_2_Launcher
             if (!checkBox11.Checked)
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("AutoUpdate", 0, RegistryValueKind.String);
+                regKey.SetValue("AutoUpdate", "0", RegistryValueKind.String);
             }
             else
             {
                 RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                regKey.SetValue("AutoUpdate", 1, RegistryValueKind.String);
+                regKey.SetValue("AutoUpdate", "1", RegistryValueKind.String);
             }
         }
 
@@ -2035,12 +2038,12 @@ namespace ArmA_2_Launcher
                   if (!checkBox12.Checked)
                   {
                       RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                      regKey.SetValue("World", 0, RegistryValueKind.String);
+                      regKey.SetValue("World", "0", RegistryValueKind.String);
                   }
                   else
                   {
                       RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                      regKey.SetValue("World", 1, RegistryValueKind.String);
+                      regKey.SetValue("World", "1", RegistryValueKind.String);
                   }
               }
 
