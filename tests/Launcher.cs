@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -39,19 +40,32 @@ static class Launcher
         settings.GetType().GetMethod("Save").Invoke(settings, null);
     }
 
-    // Runs body on a UI thread of its own, as Main does, and rethrows what it threw.
+    // Mono hands async completions (a picture box's load) to the first thread that had a form: one UI thread serves every test.
+    static readonly BlockingCollection<Action> UiWork = UiThread();
+
+    static BlockingCollection<Action> UiThread()
+    {
+        BlockingCollection<Action> work = new BlockingCollection<Action>();
+        Thread thread = new Thread(() => { foreach (Action action in work.GetConsumingEnumerable()) action(); });
+        thread.IsBackground = true;
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        return work;
+    }
+
+    // Runs body on the UI thread, as Main would, and rethrows what it threw.
     public static void Run(Action body)
     {
         Exception error = null;
-        Thread thread = new Thread(() =>
+        ManualResetEventSlim done = new ManualResetEventSlim();
+        UiWork.Add(() =>
         {
             try { body(); }
             catch (Exception e) { error = e; }
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Dispose();
+            done.Set();
         });
-        thread.SetApartmentState(ApartmentState.STA);
-        thread.Start();
-        thread.Join();
+        done.Wait();
         if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
     }
 
@@ -81,8 +95,9 @@ static class Launcher
         }
     }
 
-    // Does action, answers the first message box that opens on any thread with answer, and returns the box's caption and text.
-    public static string Answer(DialogResult answer, Action action)
+    // Does action, answers the first dialog of the given type that opens on any thread with answer,
+    // and returns its caption and what it says.
+    public static string Answer(DialogResult answer, Action action, string type = "MessageBoxForm")
     {
         string seen = null;
         Thread answerer = new Thread(() =>
@@ -90,10 +105,11 @@ static class Launcher
             while (seen == null)
             {
                 Thread.Sleep(20);
-                Form box = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                Form box = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.GetType().Name == type && f.Visible);
                 if (box != null)
                 {
-                    seen = box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                    FieldInfo message = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    seen = box.Text + ": " + (message != null ? message.GetValue(box) : string.Join("\n", box.Controls.Cast<Control>().Select(c => c.Text)));
                     box.BeginInvoke((MethodInvoker)(() => box.DialogResult = answer));
                 }
             }
