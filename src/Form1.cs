@@ -1389,13 +1389,13 @@ namespace ArmA_2_Launcher
             }
 
             //Var 31
-            if (checkBox9.Checked && (string)regKey.GetValue("MultiCoreCount") != "")
+            if (checkBox9.Checked && !String.IsNullOrEmpty((string)regKey.GetValue("MultiCoreCount")))
             {
                 Option7 = " -cpuCount=" + (string)regKey.GetValue("MultiCoreCount");
             }
 
             //Var 32-34
-            if (checkBox8.Checked && textBox8.Text != "")
+            if (checkBox8.Checked && textBox5.Text != "" && textBox8.Text != "")
             {
                 Option8 = " -connect=" + textBox5.Text;
                 Option11 = " -port=" + textBox8.Text;
@@ -1431,6 +1431,7 @@ namespace ArmA_2_Launcher
             {
                 //var 10 add all checked to a string
                 textBox3.Text = "";
+                textBox7.Text = "";
                 foreach (object checkedItem in checkedListBox1.CheckedItems)
                 {
                     string Option12a = " -mod=";
@@ -1759,13 +1760,13 @@ namespace ArmA_2_Launcher
             }
 
             //Var 31
-            if (checkBox9.Checked && (string)regKey.GetValue("MultiCoreCount") != "")
+            if (checkBox9.Checked && !String.IsNullOrEmpty((string)regKey.GetValue("MultiCoreCount")))
             {
                 Option7 = " -cpuCount=" + (string)regKey.GetValue("MultiCoreCount");
             }
 
             //Var 32-34
-            if (checkBox8.Checked && textBox8.Text != "")
+            if (checkBox8.Checked && textBox5.Text != "" && textBox8.Text != "")
             {
                 Option8 = " -connect=" + textBox5.Text;
                 Option11 = " -port=" + textBox8.Text;
@@ -1904,6 +1905,7 @@ namespace ArmA_2_Launcher
 
         private void thread_check_version()
         {
+            IntPtr handle = this.Handle; // the check answers through the form's handle, also when it starts in the constructor
             Thread[] threads = new Thread[1];
             ThreadStart t1 = new ThreadStart(check_version);
             threads[0] = new Thread(t1);
@@ -1929,34 +1931,55 @@ namespace ArmA_2_Launcher
         private void check_version()
         {
             CheckForIllegalCrossThreadCalls = false;
-            TextDatei f = new TextDatei();
-            string InstallVer = (string)Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true).GetValue("Version");    ;     
-
-            Download("http://arma2launcher.northwind.example/downloads/projects/arma2-launcher/version.txt", "version.txt");
-            
-            string ServerVer = f.ReadFile("version.txt");
-
-            Double d1 = Convert.ToDouble(InstallVer, CultureInfo.InvariantCulture);
-            Double d2 = Convert.ToDouble(ServerVer, CultureInfo.InvariantCulture);
-
-            if (d1 < d2)
+            try
             {
-                notifyIcon1.BalloonTipText = "There is a new Version available.";
-                notifyIcon1.BalloonTipTitle = "Update notifier";
-                notifyIcon1.ShowBalloonTip(200);
-                update(); 
-            }
-            else if (buttonUpdate == "1")
-            {
-                File.Delete(@"version.txt");
-                notifyIcon1.BalloonTipText = "There is no Update available now.\nYour Current Version is: " + InstallVer;
-                notifyIcon1.BalloonTipTitle = "Update notifier";
-                notifyIcon1.ShowBalloonTip(200);
-                System.Windows.Forms.MessageBox.Show("There is no Update available now.\nYour Current Version is: " + InstallVer, "Update Notifier", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
+                TextDatei f = new TextDatei();
+                string InstallVer = (string)Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true).GetValue("Version");    ;     
 
-            button8.Enabled = true;
+                Download("http://arma2launcher.northwind.example/downloads/projects/arma2-launcher/version.txt", "version.txt");
             
+                string ServerVer = f.ReadFile("version.txt");
+
+                Double d1 = Convert.ToDouble(InstallVer, CultureInfo.InvariantCulture);
+                Double d2 = Convert.ToDouble(ServerVer, CultureInfo.InvariantCulture);
+
+                // the answer goes to the form on its own thread
+                this.Invoke((MethodInvoker)delegate
+                {
+                    if (d1 < d2)
+                    {
+                        notifyIcon1.BalloonTipText = "There is a new Version available.";
+                        notifyIcon1.BalloonTipTitle = "Update notifier";
+                        notifyIcon1.ShowBalloonTip(200);
+                        update(); 
+                    }
+                    else if (buttonUpdate == "1")
+                    {
+                        File.Delete(@"version.txt");
+                        notifyIcon1.BalloonTipText = "There is no Update available now.\nYour Current Version is: " + InstallVer;
+                        notifyIcon1.BalloonTipTitle = "Update notifier";
+                        notifyIcon1.ShowBalloonTip(200);
+                        System.Windows.Forms.MessageBox.Show("There is no Update available now.\nYour Current Version is: " + InstallVer, "Update Notifier", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+
+                    button8.Enabled = true;
+                });
+            }
+            catch (Exception ex)
+            {
+                // the server can't be reached or sends no version; the form may be closed already
+                if (!this.IsDisposed)
+                {
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        if (buttonUpdate == "1")
+                        {
+                            System.Windows.Forms.MessageBox.Show("Error: couldn't check for updates\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
+                        button8.Enabled = true;
+                    });
+                }
+            }
         }
 
         private void button8_Click(object sender, EventArgs e)

@@ -48,15 +48,19 @@ public class WebTests
     }
 
     [Fact]
-    public void CheckForUpdateOffersANewerVersionAndSaysWhenThereIsNone()
+    public void CheckForUpdateOffersANewerVersionAndSaysWhenThereIsNoneOrNoAnswer()
     {
         Updater();
         Launcher.Run(() =>
         {
             Launcher.Open().Dispose();
             Form1 form = Launcher.Open();
-            ServerVersion("1.49");
             string box = Launcher.Answer(DialogResult.OK, () => Launcher.Get<KryptonButton>(form, "button8").PerformClick());
+            Assert.Equal("Error: Error: couldn't check for updates\nThe remote server returned an error: (404) Not Found.", box);
+            Launcher.Until(() => Launcher.Get<KryptonButton>(form, "button8").Enabled);
+
+            ServerVersion("1.49");
+            box = Launcher.Answer(DialogResult.OK, () => Launcher.Get<KryptonButton>(form, "button8").PerformClick());
             Assert.Equal("Update Notifier: There is no Update available now.\nYour Current Version is: 1.49", box);
             Launcher.Until(() => Launcher.Get<KryptonButton>(form, "button8").Enabled);
             Assert.False(File.Exists(Path.Combine(Here, "version.txt")));
