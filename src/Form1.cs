@@ -1022,12 +1022,12 @@ namespace ArmA_2_Launcher
         {
             pictureBox2.LoadAsync("http://cache.www.gametracker.com/server_info/203.0.113.10:50560/b_560x95.png");
             System.Windows.Forms.Timer timer1 = new System.Windows.Forms.Timer();
-            timer1.Tick += new EventHandler(asd_Tick);
+            timer1.Tick += new EventHandler(timer1_Tick);
             timer1.Interval = 5000; // in miliseconds
             timer1.Start();
         }
 
-        private void asd_Tick(Object sender, EventArgs e)
+        private void timer1_Tick(Object sender, EventArgs e)
         {
             pictureBox2.Refresh();
             pictureBox2.LoadAsync("http://cache.www.gametracker.com/server_info/203.0.113.10:50560/b_560x95.png");
@@ -1044,16 +1044,16 @@ namespace ArmA_2_Launcher
                 {
                     Process.Start("http://arma2launcher.northwind.example/viewpage.php?page_id=2");
 
-                    Process[] arModelProcesses = Process.GetProcessesByName("ArmA II Launcher");
-                    foreach (Process proc in arModelProcesses)
+                    Process[] launcherProcesses = Process.GetProcessesByName("ArmA II Launcher");
+                    foreach (Process proc in launcherProcesses)
                     {
                         proc.Kill();
                     }
                 }
                 else
                 {
-                    Process[] arModelProcesses = Process.GetProcessesByName("ArmA II Launcher");
-                    foreach (Process proc in arModelProcesses)
+                    Process[] launcherProcesses = Process.GetProcessesByName("ArmA II Launcher");
+                    foreach (Process proc in launcherProcesses)
                     {
                         proc.Kill();
                     }
