@@ -1078,8 +1078,7 @@ namespace ArmA_2_Launcher
                     string regPath = (string)regKey.GetValue(@"ExePath");
                     if (regPath == null)
                     {
-                        RegistryKey regKey1 = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
-                        regKey1.SetValue(@"ExePath", @"C:\", RegistryValueKind.String);
+                        regKey.SetValue(@"ExePath", @"C:\", RegistryValueKind.String);
                     }
 
                     //Set Version
@@ -1240,25 +1239,25 @@ namespace ArmA_2_Launcher
                     if (regPath31 == "2")
                     {
                         comboBox1.SelectedIndex = 0;
-                        comboBox1.SelectedItem = (object)0;
+                        comboBox1.SelectedItem = 0;
                     }
 
                     if (regPath31 == "4")
                     {
                         comboBox1.SelectedIndex = 1;
-                        comboBox1.SelectedItem = (object)0;
+                        comboBox1.SelectedItem = 0;
                     }
 
                     if (regPath31 == "6")
                     {
                         comboBox1.SelectedIndex = 2;
-                        comboBox1.SelectedItem = (object)0;
+                        comboBox1.SelectedItem = 0;
                     }
 
                     if (regPath31 == "8")
                     {
                         comboBox1.SelectedIndex = 3;
-                        comboBox1.SelectedItem = (object)0;
+                        comboBox1.SelectedItem = 0;
                     }      
 
 
@@ -1434,10 +1433,8 @@ namespace ArmA_2_Launcher
                 textBox7.Text = "";
                 foreach (object checkedItem in checkedListBox1.CheckedItems)
                 {
-                    string Option12a = " -mod=";
-                    textBox7.Text = Option12a; ;
-                    string Option12b = "@" + checkedItem.ToString() + ";";
-                    textBox3.Text += Option12b;
+                    textBox7.Text = " -mod=";
+                    textBox3.Text += "@" + checkedItem.ToString() + ";";
                 }
 
                 this.textBox2.Text = path + exeFile + Option1 + Option13 + Option2 + Option10 + Option3 + Option4 + Option5 + Option6 + Option7 + Option8 + Option11 + Option9 + textBox7.Text + textBox3.Text.TrimEnd(';');
@@ -1465,14 +1462,13 @@ namespace ArmA_2_Launcher
             }
           string path = folderBrowserDialog1.SelectedPath; 
           textBox1.Text = path;
-            string test1 = path;
 
             RegistryKey regKey = Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true);
             regKey.SetValue(@"ExePath", this.textBox1.Text, RegistryValueKind.String);
 
             checkedListBox1.Items.Clear();    
  
-            foreach (string d in System.IO.Directory.GetDirectories(test1, "@*"))
+            foreach (string d in System.IO.Directory.GetDirectories(path, "@*"))
             {
                 checkedListBox1.Items.Add(System.IO.Path.GetFileName(d).Substring(1));
             } 
@@ -1804,10 +1800,8 @@ namespace ArmA_2_Launcher
                 textBox7.Text = "";
                 foreach (object checkedItem in checkedListBox1.CheckedItems)
                 {
-                    string Option12a = " -mod=";
-                    textBox7.Text = Option12a;
-                    string Option12b = "@" + checkedItem.ToString() + ";";
-                    textBox3.Text += Option12b;
+                    textBox7.Text = " -mod=";
+                    textBox3.Text += "@" + checkedItem.ToString() + ";";
                 }
 
                 this.textBox2.Text = path + exeFile + Option1 + Option13 + Option2 + Option10 + Option3 + Option4 + Option5 + Option6 + Option7 + Option8 + Option11 + Option9 + textBox7.Text + textBox3.Text.TrimEnd(';');
@@ -1906,10 +1900,7 @@ namespace ArmA_2_Launcher
         private void thread_check_version()
         {
             IntPtr handle = this.Handle; // the check answers through the form's handle, also when it starts in the constructor
-            Thread[] threads = new Thread[1];
-            ThreadStart t1 = new ThreadStart(check_version);
-            threads[0] = new Thread(t1);
-            threads[0].Start();
+            new Thread(new ThreadStart(check_version)).Start();
         }
 
         private void update()
@@ -1934,7 +1925,7 @@ namespace ArmA_2_Launcher
             try
             {
                 TextDatei f = new TextDatei();
-                string InstallVer = (string)Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true).GetValue("Version");    ;     
+                string InstallVer = (string)Registry.CurrentUser.OpenSubKey(@"Software\\norrenex\\Arma2Launcher", true).GetValue("Version");
 
                 Download("http://arma2launcher.northwind.example/downloads/projects/arma2-launcher/version.txt", "version.txt");
             
